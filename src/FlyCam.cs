@@ -14,11 +14,10 @@ public class FlyCam : MonoBehaviour
 		{
 			// Target in the camera's local space; its length decides when the waypoint counts as
 			// reached.
-			Vector3 relativePoint = transform.InverseTransformPoint(new Vector3(WaypointCam.waypoints[currentWaypoint].position.x,WaypointCam.waypoints[currentWaypoint].position.y,WaypointCam.waypoints[currentWaypoint].position.z));
-			Vector3 tmp=new Vector3(WaypointCam.waypoints[currentWaypoint].position.x,WaypointCam.waypoints[currentWaypoint].position.y,WaypointCam.waypoints[currentWaypoint].position.z);
-			Quaternion rotation = (Quaternion.LookRotation(tmp - transform.position));
+			Vector3 relativePoint = transform.InverseTransformPoint(WaypointCam.waypoints[currentWaypoint].position);
+			Quaternion rotation = Quaternion.LookRotation(WaypointCam.waypoints[currentWaypoint].position - transform.position);
 			// Turns only part of the way each frame, e.g. 1 × 0.016 s ≈ 1.6% toward the target.
-			transform.rotation = (Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * rotateSpeed));
+			transform.rotation = Quaternion.Slerp(transform.rotation, rotation, Time.deltaTime * rotateSpeed);
 			Vector3 viewVector = transform.TransformDirection(Vector3.forward);
 			// Always moves along its facing, so it follows curves rather than heading straight to
 			// the point; 10 units/s is about 0.17 per frame at 60 fps.
