@@ -4,7 +4,7 @@ public class WaypointCam : MonoBehaviour
 {
 	public static Transform[] waypoints;
 	
-	public Color WaypointsColor = new Color(1, 0, 0, 1);
+	public Color WaypointsColor = Color.red;
 	
 	public bool draw=true;
 

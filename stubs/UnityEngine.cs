@@ -29,7 +29,10 @@ namespace UnityEngine
 		public static Quaternion Slerp(Quaternion a, Quaternion b, float t) => N.Quaternion.Slerp(a.q, b.q, Math.Clamp(t, 0, 1));
 	}
 
-	public record struct Color(float r, float g, float b, float a);
+	public record struct Color(float r, float g, float b, float a)
+	{
+		public static Color red => new Color(1, 0, 0, 1);
+	}
 
 	public class Component
 	{
